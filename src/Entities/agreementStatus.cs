@@ -1,0 +1,9 @@
+namespace TalriTro.Domain.Entities
+{
+    public enum agreementStatus
+    {
+        DISAGREED,
+        AGREED,
+        PAUSED
+    }
+}
