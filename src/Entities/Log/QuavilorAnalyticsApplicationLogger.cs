@@ -18,7 +18,7 @@ namespace TalriTro.Domain.Entities.Log {
             seriLog = new LoggerConfiguration()
             .MinimumLevel.Debug()
                  .WriteTo.Console(theme: AnsiConsoleTheme.Code)
-                .WriteTo.File(path + "\\logs\\sa_log-.log", Serilog.Events.LogEventLevel.Error,
+                .WriteTo.File(Path.Combine(path, "logs", "sa_log-.log"), Serilog.Events.LogEventLevel.Error,
                 outputTemplate: "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] {Message:lj}{NewLine}{Exception}",
                 fileSizeLimitBytes: 1000000,
                 rollOnFileSizeLimit: true,
