@@ -26,7 +26,7 @@ namespace TalriTro.Domain.Base
                 return false;
             }
 
-            return EqualsCore((ValueObject<T>)valueObject);
+            return EqualsCore(valueObject);
         }
 
         public override int GetHashCode()
